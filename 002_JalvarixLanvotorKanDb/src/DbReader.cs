@@ -54,6 +54,10 @@ namespace Jalvarix.Lanvotor.KanDb {
             connectionString = dbConnectionString; 
             sQLSelect = new SQLSelect(ConnectionString);
         }
+
+        /// <summary>Reader na vlastním spojení do databáze transakce</summary>
+        public DbReader(DbTransaction transaction) : this(transaction.ConnectionString) {
+        }
         #endregion
         #region Methods
         public void Open() {
