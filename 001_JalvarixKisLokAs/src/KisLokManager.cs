@@ -3,6 +3,7 @@ using System.Net;
 using System.Configuration;
 using Jalvarix.Lanvotor.Tools;
 using Jalvarix.Lanvotor.KanAs;
+using AppContext = Jalvarix.Lanvotor.KanAs.AppContext;
 using Jalvarix.KisLok.As.Transaction;
 
 namespace Jalvarix.KisLok.As

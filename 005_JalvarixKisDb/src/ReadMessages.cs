@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using Knt;
 using Jalvarix.Lanvotor.KanDb;
 using Jalvarix.Lanvotor.GSM;
-using Jalvarix.Kis.WIDB;
+using static Jalvarix.Kis.Db.WIDB;
 
 namespace Jalvarix.Kis.Db
 {

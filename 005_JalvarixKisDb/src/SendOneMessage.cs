@@ -3,7 +3,7 @@ using System.Data.SqlClient;
 
 using Jalvarix.Lanvotor.KanDb;
 using Jalvarix.Lanvotor.GSM;
-using Jalvarix.Kis.WIDB;
+using static Jalvarix.Kis.Db.WIDB;
 
 
 namespace Jalvarix.Kis.Db

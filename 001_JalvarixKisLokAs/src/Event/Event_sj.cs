@@ -1,7 +1,8 @@
 using System;
 using Jalvarix.Lanvotor.KanAs;
+using AppContext = Jalvarix.Lanvotor.KanAs.AppContext;
 using Jalvarix.Lanvotor.KanDb;
-using Jalvarix.Kis.Db.WIDB;
+using static Jalvarix.Kis.Db.WIDB;
 
 namespace Jalvarix.KisLok.As.Event
 {

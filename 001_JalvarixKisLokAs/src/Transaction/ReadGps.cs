@@ -1,5 +1,6 @@
 using System;
 using Jalvarix.Lanvotor.KanAs;
+using AppContext = Jalvarix.Lanvotor.KanAs.AppContext;
 using Jalvarix.Kis.Db;
 
 namespace Jalvarix.KisLok.As.Transaction

@@ -1,12 +1,10 @@
 using System;
 
 using Knt = Jalvarix.Lanvotor;
-using UI = Jalvarix.Lanvotor.Ui;
 using KanDb = Jalvarix.Lanvotor.KanDb;
 using KanAs = Jalvarix.Lanvotor.KanAs;
-using Extended = Jalvarix.Lanvotor.Extended;
 
-using Jalvarix.Kis.Db.WIDB;
+using static Jalvarix.Kis.Db.WIDB;
 
 namespace Jalvarix.Kis.As.Event
 {

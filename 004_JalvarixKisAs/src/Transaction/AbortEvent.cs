@@ -1,10 +1,8 @@
 using Knt = Jalvarix.Lanvotor;
-using UI = Jalvarix.Lanvotor.Ui;
 using KanDb = Jalvarix.Lanvotor.KanDb;
 using KanAs = Jalvarix.Lanvotor.KanAs;
-using Extended = Jalvarix.Lanvotor.Extended;
 using System;
-using Jalvarix.Kis.Db.WIDB;
+using static Jalvarix.Kis.Db.WIDB;
 using Jalvarix.Kis.Db;
 
 namespace Jalvarix.Kis.As.Transaction

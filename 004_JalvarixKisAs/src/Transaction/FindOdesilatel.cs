@@ -24,6 +24,14 @@ namespace Jalvarix.Kis.As.Transaction
 
 		private Jalvarix.Kis.Db.FindOdesilatel findOdesilatel;
 
+		/// <summary>
+		/// Nalezený odesilatel, "" když žádný.
+		/// </summary>
+		public string Odesilatel
+		{
+			get { return findOdesilatel.Odesilatel; }
+		}
+
 		public FindOdesilatel(KanAs.AppContext appContext) : base(appContext)
 		{
 		}

@@ -1,12 +1,10 @@
 using System;
 
 using Knt = Jalvarix.Lanvotor;
-using UI = Jalvarix.Lanvotor.Ui;
 using KanAs = Jalvarix.Lanvotor.KanAs;
 using KanDb = Jalvarix.Lanvotor.KanDb;
 using Jalvarix.Lanvotor.KanDb;
-using Jalvarix.Lanvotor.Extended;
-using Jalvarix.Kis.Db.WIDB;
+using static Jalvarix.Kis.Db.WIDB;
 
 namespace Jalvarix.Kis.As.Transaction
 {

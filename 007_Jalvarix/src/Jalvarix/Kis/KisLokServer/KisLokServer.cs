@@ -153,11 +153,11 @@ namespace Jalvarix.Kis.KisLokServer
 
             try
             {
-                Jalvarix.KisLok.As.Transaction.ReadGps transaction = context.CreateObject("Wak.KisLok.As.Transaction.ReadGps") as Jalvarix.KisLok.As.Transaction.ReadGps;
+                Jalvarix.KisLok.As.Transaction.ReadGps transaction = context.CreateObject(KisLokContext.typeReadGps) as Jalvarix.KisLok.As.Transaction.ReadGps;
                 if (transaction == null)
                 {
                     context.Close();
-                    throw new Exception("Nepodařilo se vytvořit transakci: Wak.KisLok.As.Transaction.ReadGps");
+                    throw new Exception("Nepodařilo se vytvořit transakci: " + KisLokContext.typeReadGps);
                 }
 
                 transaction.ExecuteWait();
