@@ -2,6 +2,7 @@ using System;
 using System.Data;
 
 using Jalvarix.Lanvotor.KanDb;
+using Jalvarix.Kis.Gsm.Interface;
 
 namespace Jalvarix.Kis.Db
 {

@@ -2,7 +2,6 @@ using System;
 
 using Jalvarix.Lanvotor.KanDb;
 using Jalvarix.Lanvotor.KanCore;
-using Jalvarix.Lanvotor.KanTools;
 
 namespace Jalvarix.Kis.Db
 {

@@ -3,7 +3,6 @@ using System.Data;
 
 using Jalvarix.Lanvotor.KanDb;
 using Jalvarix.Lanvotor.KanCore;
-using Jalvarix.Lanvotor.KanTools;
 using Jalvarix.Lanvotor.GPS;
 
 namespace Jalvarix.Kis.Db

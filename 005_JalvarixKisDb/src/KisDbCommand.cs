@@ -3,7 +3,6 @@ using System.Data;
 
 using Jalvarix.Lanvotor.KanCore;
 using Jalvarix.Lanvotor.KanDb;
-using Jalvarix.Lanvotor.KanTools;
 using Jalvarix.Kis.Gsm.Interface;
 
 namespace Jalvarix.Kis.Db {

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data.SqlClient;
 
-using Knt;
 using Jalvarix.Lanvotor.KanDb;
 using Jalvarix.Lanvotor.GSM;
 using static Jalvarix.Kis.Db.WIDB;
