@@ -13,6 +13,6 @@ fi
 mkdir -p $D/run $D/state $D/gps/Maildir/{new,cur,tmp}
 chown -R nobody:nogroup $D/gps
 echo "gps:{PLAIN}gpsheslo" > $D/passwd
-/usr/sbin/dovecot -c "$CONF"
+/usr/sbin/dovecot -c "$CONF" </dev/null >/dev/null 2>&1
 for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/10143) 2>/dev/null && exit 0; sleep 0.2; done
 echo "dovecot did not start, see $D/dovecot.log" >&2; exit 1
