@@ -20,6 +20,9 @@ namespace GsmTests
 
 		public GsmModulTests()
 		{
+			// a modem that neither refuses nor is held by a call, whatever an earlier run left
+			File.Delete(StateFile("refuse"));
+			File.Delete(StateFile("call"));
 			new GSMModul().Init();
 		}
 
