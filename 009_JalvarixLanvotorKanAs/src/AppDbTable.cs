@@ -47,13 +47,11 @@ namespace Jalvarix.Lanvotor.KanAs
 	{
 		private string caption;
 		private ControlValue control;
-		private int width;
 
 		public AppTableColumn(string caption, ControlValue control, int width)
 		{
 			this.caption = caption;
 			this.control = control;
-			this.width = width;
 		}
 
 		public string Caption

@@ -1,12 +1,10 @@
 namespace Jalvarix.Kis.Gsm.Interface
 {
 	/// <summary>
-	/// Stav odesílané zprávy (StavZpravy), hodnoty jako kisStavZpravy* v KisDbCommand.
+	/// Stav odesílané zprávy (StavZpravy); Ready = kisStavZpravyCeka v KisDbCommand.
 	/// </summary>
 	public enum EKisStateSendMessage
 	{
-		Ready = 0,
-		Sent = 1,
-		Error = 2
+		Ready = 0
 	}
 }

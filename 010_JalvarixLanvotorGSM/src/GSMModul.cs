@@ -22,25 +22,21 @@ namespace Jalvarix.Lanvotor.GSM
 
 		public bool IsMulti
 		{
-			get { return isMulti; }
 			set { isMulti = value; }
 		}
 
 		public int MultiReference
 		{
-			get { return multiReference; }
 			set { multiReference = value; }
 		}
 
 		public int MultiCount
 		{
-			get { return multiCount; }
 			set { multiCount = value; }
 		}
 
 		public int MultiOrder
 		{
-			get { return multiOrder; }
 			set { multiOrder = value; }
 		}
 
