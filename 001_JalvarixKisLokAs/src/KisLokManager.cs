@@ -53,11 +53,17 @@ namespace Jalvarix.KisLok.As
         {
             if (!this.isEventTran)
             {
-                // If InsertEvent throws, the flag stays true and later aborts are no longer
+                // Reset in finally, so a failed InsertEvent does not stop later aborts from being
                 // logged.
                 this.isEventTran = true;
-                this.InsertEvent(info);
-                this.isEventTran = false;
+                try
+                {
+                    this.InsertEvent(info);
+                }
+                finally
+                {
+                    this.isEventTran = false;
+                }
             }
             base.Abort(info);
         }
@@ -115,7 +121,14 @@ namespace Jalvarix.KisLok.As
                 ((AppObject)appThread).AppParams.Set("UserName", (object)"Server");
                 ((AppObject)appThread).AppParams.Set("MachineName", (object)this.GetIPAddress());
             }
-            ((AppThread)appThread).ExecuteWait();
+            try
+            {
+                ((AppThread)appThread).ExecuteWait();
+            }
+            finally
+            {
+                ((AppContext)appContext).Close();
+            }
         }
 
         private string GetIPAddress()

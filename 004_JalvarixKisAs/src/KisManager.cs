@@ -61,14 +61,19 @@ namespace Jalvarix.Kis.As
 		{
 			if (this.isEventTran == false)
 			{
-				// If InsertEvent throws, the flag stays true and later events are no longer
-				// logged, though base.Abort still runs for them.
+				// Reset in finally, so a failed InsertEvent does not stop later events from being
+				// logged; its error then reaches the caller in place of base.Abort.
 				isEventTran = true;
-				InsertEvent(info);
-			
-				isEventTran = false;
+				try
+				{
+					InsertEvent(info);
+				}
+				finally
+				{
+					isEventTran = false;
+				}
 			}
-			// Runs whether or not the event was logged.
+			// Runs once the event is logged, or at once when an event is already being logged.
 			base.Abort (info);
 		}
 
@@ -151,7 +156,14 @@ namespace Jalvarix.Kis.As
 				abortEvent.AppParams.Set("MachineName",GetIPAddress());
 			}
 			// Runs synchronously, so the row is written before base.Abort continues.
-			abortEvent.ExecuteWait();
+			try
+			{
+				abortEvent.ExecuteWait();
+			}
+			finally
+			{
+				context.Close();
+			}
 		}
 
 		/// <summary>

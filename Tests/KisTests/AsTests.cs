@@ -64,19 +64,25 @@ public class AsTests : Kis
 	}
 
 	[Fact]
-	public void ALoggingFailureEndsInAnErrorNotALoop()
+	public void ALoggingFailureEndsInAnErrorNotALoopAndLaterEventsAreLogged()
 	{
+		KisManager manager = new KisManager();
+		KisLokManager lokManager = new KisLokManager();
 		// without the event table neither the event nor the error about it can be written
 		Exec("alter table KanEvent rename to KanEventJinde");
 		try
 		{
-			Exception error = Assert.ThrowsAny<Exception>(() => new KisManager().AbortInfo("Ztraceno"));
+			Exception error = Assert.ThrowsAny<Exception>(() => manager.AbortInfo("Ztraceno"));
 			Assert.Contains("kanevent", error.Message);
+			Assert.Contains("kanevent", Assert.ThrowsAny<Exception>(() => lokManager.AbortInfo("Ztraceno GPS")).Message);
 		}
 		finally
 		{
 			Exec("alter table KanEventJinde rename to KanEvent");
 		}
+		manager.AbortInfo("Zapsáno");
+		lokManager.AbortInfo("Zapsáno GPS");
+		Assert.Equal("Zapsáno|Zapsáno GPS", Column("select TextEvent from KanEvent order by nKanEvent"));
 	}
 
 	[Fact]
