@@ -237,7 +237,7 @@ namespace Jalvarix.Lanvotor.KanDb
 							object lastPK = this.Command.ExecuteScalar();
 							
 							// Only the first primary key column receives the returned key.
-							if ((lastPK != null) && (row.Table.PrimaryKey != null))
+							if ((lastPK != null) && (row.Table.PrimaryKey.Length > 0))
 							{
 								row[row.Table.PrimaryKey[0]] = lastPK;
 							}

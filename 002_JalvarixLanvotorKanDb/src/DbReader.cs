@@ -87,6 +87,7 @@ namespace Jalvarix.Lanvotor.KanDb {
                 readed = reader.Read();
             } catch (Exception x) {
                 CleanUp();
+                isOpen = false;
                 throw x;
             }
             if (!readed) Close();

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 
@@ -208,11 +209,16 @@ namespace Jalvarix.Lanvotor.KanDb {
             command.Parameters.Add(param);
         }
 
-        public string GetSQLValueString(object value, System.Type type) {
+        public static string GetSQLValueString(object value, System.Type type) {
             if (type == System.Type.GetType("System.String")) {
                 return "'" + Convert.ToString(value).Replace("'", "''") + "'";
+            } else if (value is DateTime) {
+                // ISO 8601 reads the same whatever the server's language and date format
+                return "'" + ((DateTime)value).ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'";
+            } else if (value is Guid) {
+                return "'" + value.ToString() + "'";
             } else {
-                return value.ToString();
+                return Convert.ToString(value, CultureInfo.InvariantCulture);
             }
         }        
         

@@ -62,14 +62,9 @@ namespace Jalvarix.Lanvotor.KanDb
 			DataColumn column = columns.Add();
 			column.DataType = dataColumn.DataType;
 
-			// Null dataValue throws here. Only string columns are quoted, with embedded single
-			// quotes doubled; other values are inserted via ToString and the current culture.
-			string strValue = dataValue.ToString();
-			if (dataColumn.DataType == System.Type.GetType("System.String"))
-			{
-				// Example: O'Neil becomes 'O''Neil'.
-				strValue = "'" + strValue.Replace("'", "''") + "'";
-			}
+			// String columns are quoted with embedded single quotes doubled (O'Neil becomes
+			// 'O''Neil'), dates and guids quoted, numbers written in the invariant culture.
+			string strValue = SQLBuilder.GetSQLValueString(dataValue, dataColumn.DataType);
 
 			column.Caption = dataColumn.ColumnName + expression + strValue;
 		}
@@ -81,11 +76,7 @@ namespace Jalvarix.Lanvotor.KanDb
 			DataColumn column = columns.Add();
 			column.DataType = dataColumn.DataType;
 
-			string strValue = dataValue.ToString();
-			if (dataColumn.DataType == System.Type.GetType("System.String"))
-			{
-				strValue = "'" + strValue.Replace("'", "''") + "'";
-			}
+			string strValue = SQLBuilder.GetSQLValueString(dataValue, dataColumn.DataType);
 
 			column.Caption= dataColumn.ColumnName + expression + strValue;
 			column.Prefix = prefix;
@@ -104,11 +95,7 @@ namespace Jalvarix.Lanvotor.KanDb
 			DataColumn column = columns.Add();
 			column.DataType = dataColumn.DataType;
 
-			string strValue = dataValue.ToString();
-			if (dataColumn.DataType == System.Type.GetType("System.String"))
-			{
-				strValue = "'" + strValue.Replace("'", "''") + "'";
-			}
+			string strValue = SQLBuilder.GetSQLValueString(dataValue, dataColumn.DataType);
 
 			column.Caption= dataColumn.ColumnName + expression + strValue;
 			column.Prefix = prefix;

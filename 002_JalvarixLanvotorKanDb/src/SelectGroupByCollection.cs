@@ -41,17 +41,19 @@ namespace Jalvarix.Lanvotor.KanDb
 
 		public void Add(System.Data.DataColumn dataColumn)
 		{
-			// The column is added with an expression equal to its own name.
-			columns.Add(dataColumn.ColumnName, dataColumn.DataType, dataColumn.ColumnName);
+			// Caption holds the column name to emit, as in the order-by collection.
+			DataColumn column = columns.Add(dataColumn.ColumnName, dataColumn.DataType);
+			column.Caption = dataColumn.ColumnName;
 		}
 		
 		public void Add(System.Data.DataRelation relation, System.Data.DataColumn dataColumn)
 		{
 			string prefix = relation.RelationName +  dataColumn.Table.TableName;
 			string alias = prefix + dataColumn.ColumnName;
-			// Expression is alias.column, e.g. relation R1 on table T gives R1T.col.
-			string expression = prefix + "." + dataColumn.ColumnName;
-			columns.Add(alias, dataColumn.DataType, expression);
+			// Emitted as alias.column, e.g. relation R1 on table T gives R1T.col.
+			DataColumn column = columns.Add(alias, dataColumn.DataType);
+			column.Caption = dataColumn.ColumnName;
+			column.Prefix = prefix;
 		}
 		#endregion
 

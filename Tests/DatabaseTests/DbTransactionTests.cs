@@ -75,6 +75,18 @@ namespace DatabaseTests
 			Assert.Equal("1:A2:1.50,3:C:", Read());
 		}
 
+		[Fact]
+		public void RowsOfATableWithoutAKeyAreInserted()
+		{
+			DataTable t = Table();
+			t.PrimaryKey = null;
+			DbTransaction transaction = new DbTransaction(new DbConnectionString(Cs));
+			new DbCommand(transaction) { BaseTable = t };
+			t.Rows.Add(null, "A", 1.5m, null);
+			transaction.ExecuteWait();
+			Assert.Equal("1:A:1.50", Read());
+		}
+
 		[Theory]
 		[InlineData(false)]
 		[InlineData(true)]

@@ -1,4 +1,6 @@
 using System.Data;
+using System.Globalization;
+using System.Linq;
 using System.Data.SqlClient;
 using Jalvarix.Lanvotor.KanDb;
 using Jalvarix.Lanvotor.Tools;
@@ -64,6 +66,39 @@ public class SqlTextTests
 		select.From.AddJoin(relation);
 		select.List.Add(relation, org.Columns["NazOrg"]);
 		Assert.Equal("SELECT ROrg.NazOrg FROM Osoby AS ROsoby LEFT OUTER JOIN Org AS ROrg ON ROsoby.nOrg = ROrg.nOrg", select.Select());
+
+		select.GroupBy.Add(osoby.Columns["nOrg"]);
+		select.GroupBy.Add(relation, org.Columns["NazOrg"]);
+		Assert.Equal("nOrg ROrg.NazOrg", string.Join(" ", select.GroupBy.Columns.Cast<DataColumn>().Select(column => (column.Prefix == "" ? "" : column.Prefix + ".") + column.Caption)));
+	}
+
+	[Fact]
+	public void ValuesInTheTextAreWrittenAlikeInEveryCulture()
+	{
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("cs-CZ");
+		try
+		{
+			DataTable platby = new DataTable("Platby");
+			platby.Columns.Add("nPlatby", typeof(int));
+			platby.Columns.Add("Castka", typeof(decimal));
+			platby.Columns.Add("Datum", typeof(System.DateTime));
+			System.DateTime date = new System.DateTime(2026, 12, 14, 10, 15, 0);
+			DataRow row = platby.Rows.Add(1, 12.5m, date);
+			Assert.Equal("Insert into Platby (nPlatby,Castka,Datum) values (1,12.5,'2026-12-14T10:15:00.000')", new SQLBuilder(MsSql).Insert(row));
+
+			SQLSelect select = new SQLSelect(MsSql);
+			select.List.Add(platby.Columns["nPlatby"]);
+			select.From.BaseTable = platby;
+			select.Where.Add(platby.Columns["Castka"], ">", 12.5m);
+			select.Where.AddAND();
+			select.Where.Add(platby.Columns["Datum"], "<", date);
+			Assert.Equal("SELECT nPlatby FROM Platby WHERE Castka>12.5  AND  Datum<'2026-12-14T10:15:00.000'", select.Select());
+		}
+		finally
+		{
+			CultureInfo.CurrentCulture = culture;
+		}
 	}
 
 	[Fact]
