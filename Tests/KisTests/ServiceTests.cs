@@ -52,6 +52,9 @@ public class ServiceTests : Kis
 	{
 		Mail("gps1@tracker.cz", "KISLOK*356000000000001*02*N49,21511 E15,59495*2026-12-14 10:15:00", new DateTime(2026, 12, 14, 10, 16, 0));
 		Mail("gps2@tracker.cz", "KISLOK*356000000000002*02*N50,08000 E14,42000*2026-12-14 10:18:00", new DateTime(2026, 12, 14, 10, 19, 0));
+		// Mono's event log in files of a folder, as with the start command
+		string eventLog = Path.Combine(Path.GetTempPath(), "kis-eventlog-" + Guid.NewGuid().ToString("N"));
+		Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + eventLog);
 		ServiceBase service = (ServiceBase)Activator.CreateInstance(Type.GetType("Jalvarix.Kis.KisLokServer.KisLokService, KisLokServer"), true);
 		Start(service, "timerKisLok");
 		MailServer("stop");
@@ -59,6 +62,9 @@ public class ServiceTests : Kis
 		MailServer("start");
 		Call(service, "timerKisLok_Elapsed", null, null);
 		Call(service, "OnStop");
+		Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null);
+		Assert.Contains(Directory.GetFiles(eventLog, "*.log", SearchOption.AllDirectories), file => File.ReadAllText(file).Contains("Connection refused"));
+		Directory.Delete(eventLog, true);
 
 		Assert.Equal("356000000000001 A|356000000000002 A", Column("select IdeAnZdroje || ' ' || JePosledni from ShpZdroje s join AnZdroje a on a.nAnZdroje = s.nAnZdroje order by 1"));
 		Assert.Equal("Informace;KisLokServer je spuštěn ! (časování 30 sec)|Chyba;Jalvarix.KisLok.As.Transaction.ReadGps|Informace;Byl přijat následující počet GPS zpráv: 2|Informace;KisLokServer je zastaven !",

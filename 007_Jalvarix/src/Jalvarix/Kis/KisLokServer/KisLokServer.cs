@@ -103,7 +103,14 @@ namespace Jalvarix.Kis.KisLokServer
                 {
                     KisLokManager manager = new KisLokManager();
                     manager.Open();
-                    manager.AbortInfo(message);
+                    try
+                    {
+                        manager.AbortInfo(message);
+                    }
+                    finally
+                    {
+                        manager.Close();
+                    }
                 }
             }
             catch (Exception exLog)
@@ -114,17 +121,20 @@ namespace Jalvarix.Kis.KisLokServer
 
         /// <summary>
         /// System.Timers.Timer raises Elapsed on pool threads. While a previous ReadGps is still
-        /// running, the flag makes the new tick return without doing any work.
+        /// running, the flag makes the new tick return without doing any work; it is checked and
+        /// set under a lock, so two ticks cannot both pass.
         /// </summary>
         private void timerKisLok_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
-            if (isLocked)
-                return;
+            lock (timerKisLok)
+            {
+                if (isLocked)
+                    return;
+                isLocked = true;
+            }
 
             try
             {
-                isLocked = true;
-
                 ReadGps();
             }
             catch (Exception ex)
@@ -155,16 +165,15 @@ namespace Jalvarix.Kis.KisLokServer
             {
                 Jalvarix.KisLok.As.Transaction.ReadGps transaction = context.CreateObject(KisLokContext.typeReadGps) as Jalvarix.KisLok.As.Transaction.ReadGps;
                 if (transaction == null)
-                {
-                    context.Close();
                     throw new Exception("Nepodařilo se vytvořit transakci: " + KisLokContext.typeReadGps);
-                }
 
                 transaction.ExecuteWait();
             }
             catch (Exception ex)
             {
-                WriteLog(ex.Message, false, false);
+                // A failed transaction has already logged itself to the database through the
+                // manager, so the event log gets it here.
+                WriteLog(ex.Message, true, false);
             }
 
             context.Close();
@@ -236,8 +245,7 @@ namespace Jalvarix.Kis.KisLokServer
             set { gpsReadingTime = value; }
         }
         /// <summary>
-        /// Default in seconds. Create always overwrites it with the value of the gpsReadingTime
-        /// attribute.
+        /// Default in seconds, kept when the section has no gpsReadingTime attribute.
         /// </summary>
         private int gpsReadingTime = 30;
     }
@@ -254,11 +262,13 @@ namespace Jalvarix.Kis.KisLokServer
         public object Create(object parent, object input, System.Xml.XmlNode node)
         {
             // Builds the configuration from the kisLokServerConfig section node. gpsReadingTime is
-            // read as whole seconds.
+            // read as whole seconds; without it the default stays.
             KisLokServiceConfig result = new KisLokServiceConfig();
 
             // načtení hodnot
-            result.GpsReadingTime = Convert.ToInt32(Xml.SafeAttributeValue(node, "gpsReadingTime"));
+            string gpsReadingTime = Xml.SafeAttributeValue(node, "gpsReadingTime");
+            if (gpsReadingTime != string.Empty)
+                result.GpsReadingTime = Convert.ToInt32(gpsReadingTime);
 
             return result;
         }
