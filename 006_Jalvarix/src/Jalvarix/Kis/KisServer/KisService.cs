@@ -156,16 +156,19 @@ namespace Jalvarix.Kis.KisServer
 		private void timerKisElapsed(object sender, ElapsedEventArgs e)
 		{
 			// Elapsed is raised on pool threads, so a tick can arrive while a slow run is still
-			// busy; such ticks are skipped.
-			if (this.isLocked)
+			// busy; such ticks are skipped. The flag is checked and set under a lock, so two ticks
+			// cannot both pass.
+			lock (this.timerKis)
 			{
-				return;
+				if (this.isLocked)
+				{
+					return;
+				}
+				this.isLocked = true;
 			}
 
 			try
 			{
-				this.isLocked = true;
-
 				this.gsm.Init();
 				this.gsm.CheckDialUp();
 
@@ -199,7 +202,6 @@ namespace Jalvarix.Kis.KisServer
 				SendMessages sendMessages = context.CreateObject("Lordetra.Kis.As.Transaction.SendMessages") as SendMessages;
 				if (sendMessages == null)
 				{
-					context.Close();
 					throw new Exception("Nepodařilo se spustit transakci: Lordetra.Kis.As.Transaction.SendMessages");
 				}
 				sendMessages.MaxErrors = this.kisConfig.MaxErrors;
@@ -207,7 +209,9 @@ namespace Jalvarix.Kis.KisServer
 			}
 			catch (Exception ex)
 			{
-				WriteLog(ex.Message, false, false);
+				// A failed transaction has already logged itself to the database through the
+				// manager, so the event log gets it here.
+				WriteLog(ex.Message, true, false);
 			}
 
 			try
@@ -215,14 +219,13 @@ namespace Jalvarix.Kis.KisServer
 				ReadMessages readMessages = context.CreateObject("Lordetra.Kis.As.Transaction.ReadMessages") as ReadMessages;
 				if (readMessages == null)
 				{
-					context.Close();
 					throw new Exception("Nepodařilo se spustit transakci: Lordetra.Kis.As.Transaction.ReadMessages");
 				}
 				readMessages.ExecuteWait();
 			}
 			catch (Exception ex)
 			{
-				WriteLog(ex.Message, false, false);
+				WriteLog(ex.Message, true, false);
 			}
 
 			context.Close();
@@ -245,7 +248,14 @@ namespace Jalvarix.Kis.KisServer
 				{
 					KisManager manager = new KisManager();
 					manager.Open();
-					manager.AbortInfo(message);
+					try
+					{
+						manager.AbortInfo(message);
+					}
+					finally
+					{
+						manager.Close();
+					}
 				}
 			}
 			catch (Exception ex)
@@ -286,10 +296,18 @@ namespace Jalvarix.Kis.KisServer
 		{
 			KisServiceConfig config = new KisServiceConfig();
 
-			// Both attributes are always assigned, so the field defaults are replaced by the
-			// converted values; non-numeric text throws while OnStart reads the section.
-			config.SendingTime = Convert.ToInt32(Xml.SafeAttributeValue(node, "sendingTime"));
-			config.MaxErrors = Convert.ToInt32(Xml.SafeAttributeValue(node, "maxErrors"));
+			// A missing attribute keeps its field default; non-numeric text throws while OnStart
+			// reads the section.
+			string sendingTime = Xml.SafeAttributeValue(node, "sendingTime");
+			if (sendingTime != string.Empty)
+			{
+				config.SendingTime = Convert.ToInt32(sendingTime);
+			}
+			string maxErrors = Xml.SafeAttributeValue(node, "maxErrors");
+			if (maxErrors != string.Empty)
+			{
+				config.MaxErrors = Convert.ToInt32(maxErrors);
+			}
 
 			return config;
 		}
