@@ -172,8 +172,8 @@ namespace Jalvarix.Kis.Db
 		}
 
 		/// <summary>
-		/// Builds first name, surname and identifier in brackets, then adds the person's
-		/// organization after a comma.
+		/// Builds first name, surname and identifier, in brackets behind a name, then adds the
+		/// person's organization after a comma.
 		/// </summary>
 		private void OdesilatelOsoby(int nOsoby)
 		{
@@ -222,11 +222,12 @@ namespace Jalvarix.Kis.Db
 				{
 					if ( odesilatel != string.Empty )
 					{
-						odesilatel += " (";
+						odesilatel += " (" + readerOsoby[2].ToString() + ")";
 					}
-
-					odesilatel += readerOsoby[2].ToString();
-					odesilatel += ")";
+					else
+					{
+						odesilatel = readerOsoby[2].ToString();
+					}
 				}
 
 

@@ -42,8 +42,8 @@ namespace Jalvarix.Kis.Db
 			{ 
 				text = value;
 
-				// Text longer than 250 characters is cut to 250; setting null throws here.
-				if (text.Length > 250)
+				// Text longer than 250 characters is cut to 250; null is kept as it is.
+				if (text != null && text.Length > 250)
 				{
 					text = text.Substring(0, 250);
 				}

@@ -74,6 +74,7 @@ namespace Jalvarix.Kis.Db
 			
 			// zprávy multi
 			zpravyNMulti.Clear();
+			countMessages = 0;
 
 			// stream
 			GSMModul gsmModul = new GSMModul();
