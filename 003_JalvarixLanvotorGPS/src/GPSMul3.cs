@@ -441,19 +441,26 @@ namespace Jalvarix.Lanvotor.GPS
                   Config.MailBoxName,
                   Config.MailBoxPassword);
       imapConnect.Open();
-      imapAuthenticate.Login();
-      // The folder must be selected before the fetch or search, since both act on the selected
-      // folder.
-      ImapMailbox mailbox1 = imapCommand.Select(Config.MailBoxFolder);
-      // if begin date is empty fetch all, otherwise fetch only since the date
-      if (System.DateTime.Equals(dateFrom, new DateTime(0)))
-        this.mailbox = imapCommand.Fetch(mailbox1);
-      else
-        this.mailbox = imapCommand.SearchSince(dateFrom);
+      try
+      {
+        imapAuthenticate.Login();
+        // The folder must be selected before the fetch or search, since both act on the selected
+        // folder.
+        ImapMailbox mailbox1 = imapCommand.Select(Config.MailBoxFolder);
+        // if begin date is empty fetch all, otherwise fetch only since the date
+        if (System.DateTime.Equals(dateFrom, new DateTime(0)))
+          this.mailbox = imapCommand.Fetch(mailbox1);
+        else
+          this.mailbox = imapCommand.SearchSince(dateFrom);
 
-      // The messages are held in memory after this; Parse works without a live connection.
-      imapAuthenticate.Logout();
-      imapConnect.Close();
+        // The messages are held in memory after this; Parse works without a live connection.
+        imapAuthenticate.Logout();
+      }
+      finally
+      {
+        // Closed also when the login, the select or the fetch fails.
+        imapConnect.Close();
+      }
       isOpen = true;
     }
     /// <summary>
