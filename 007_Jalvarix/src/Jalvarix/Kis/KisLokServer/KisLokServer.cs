@@ -171,8 +171,8 @@ namespace Jalvarix.Kis.KisLokServer
             }
             catch (Exception ex)
             {
-                // A failed transaction has already logged itself to the database through the
-                // manager, so the event log gets it here.
+                // The manager has put a failed run into the database already; the event log gets
+                // every failure, one that could not be created too.
                 WriteLog(ex.Message, true, false);
             }
 
