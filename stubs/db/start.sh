@@ -9,7 +9,7 @@ PG_BIN=${PG_BIN:-$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)}
 KIS_PG_DATA=${KIS_PG_DATA:-/tmp/kis-pg}
 KIS_PG_PORT=${KIS_PG_PORT:-55432}
 KIS_TDS_PORT=${KIS_TDS_PORT:-14330}
-KIS_SCHEMA=${KIS_SCHEMA:-$here/../../005_JalvarixKisDb/sql/WIDB.sql}
+KIS_SCHEMA=${KIS_SCHEMA:-$here/../../Jalvarix.Kis.Db/sql/WIDB.sql}
 pidfile=/tmp/kis-standin.pid
 log=/tmp/kis-standin.log
 # PostgreSQL refuses to run as root: as root its commands run as the postgres user
