@@ -19,7 +19,7 @@ namespace Jalvarix.Kis.As
 		public const string typeReadMessages = "Lordetra.Kis.As.Transaction.ReadMessages";
 		public const string typeFindOdesilatel = "Lordetra.Kis.As.Transaction.FindOdesilatel";
 
-		public KisContext(KisManager appDbManager) : base((KanAs.AppDbManager)appDbManager)
+		public KisContext(KisManager appDbManager) : base(appDbManager)
 		{
 
 		}

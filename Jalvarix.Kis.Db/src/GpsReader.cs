@@ -92,7 +92,7 @@ namespace Jalvarix.Kis.Db
 			// otherwise the window starts a day earlier to catch late-arriving mail.
 			if ( DateTime.Equals(fromDate, new DateTime(0)) == false )
 			{
-				fromDate = fromDate.AddDays((double)-1);
+				fromDate = fromDate.AddDays(-1);
 			}
 
 			GPSMail gpsMail = new GPSMail(fromDate);

@@ -33,9 +33,9 @@ namespace Jalvarix.KisLok.As
                 // Only Event_sj and ReadGps are built here; other names declared above still
                 // return null.
                 if (typeName == KisLokContext.typeEvent_sj)
-                    appObject = (AppObject)new Event_sj(this);
+                    appObject = new Event_sj(this);
                 if (typeName == KisLokContext.typeReadGps)
-                    appObject = (AppObject)new ReadGps(this);
+                    appObject = new ReadGps(this);
             }
             return appObject;
         }
@@ -47,7 +47,6 @@ namespace Jalvarix.KisLok.As
 
         public override void Close()
         {
-            int num = this.CountObjects;
             base.Close();
         }
     }

@@ -3,7 +3,6 @@ using System.Net;
 using System.Configuration;
 using Jalvarix.Lanvotor.Tools;
 using Jalvarix.Lanvotor.KanAs;
-using AppContext = Jalvarix.Lanvotor.KanAs.AppContext;
 using Jalvarix.KisLok.As.Transaction;
 
 namespace Jalvarix.KisLok.As
@@ -71,63 +70,63 @@ namespace Jalvarix.KisLok.As
         public override object InitializeLifetimeService()
         {
             // Null lease keeps this remoted object alive for the life of the process.
-            return (object)null;
+            return null;
         }
 
         protected void InsertEvent(AppInformation info)
         {
             // A separate context so the event is written in its own transaction, independent of
             // the failing one.
-            AppDbContext appContext = new AppDbContext((AppDbManager)this);
-            ((AppContext)appContext).Open();
-            AbortEvent appThread = new AbortEvent((AppContext)appContext);
+            AppDbContext context = new AppDbContext(this);
+            context.Open();
+            AbortEvent abortEvent = new AbortEvent(context);
             if (info.InfoType == AppInformationTypes.Info)
             {
-                ((AppObject)appThread).AppParams.Set("TypEvent", (object) "Informace");
+                abortEvent.AppParams.Set("TypEvent", "Informace");
             }
             else if (info.InfoType == AppInformationTypes.Warning)
             {
-                ((AppObject)appThread).AppParams.Set("TypEvent", (object) "Upozornění");
+                abortEvent.AppParams.Set("TypEvent", "Upozornění");
             }
             else
             {
-                ((AppObject)appThread).AppParams.Set("TypEvent", (object) "Chyba");
+                abortEvent.AppParams.Set("TypEvent", "Chyba");
             }
             // Source priority: process, then object type name, then context, else this manager.
             if (info.InfoProcess != null)
-                ((AppObject)appThread).AppParams.Set("ClassEvent", (object)info.InfoProcess.ToString());
+                abortEvent.AppParams.Set("ClassEvent", info.InfoProcess.ToString());
             else if (info.InfoObject != null)
-                ((AppObject)appThread).AppParams.Set("ClassEvent", (object)info.InfoObject.TypeName);
+                abortEvent.AppParams.Set("ClassEvent", info.InfoObject.TypeName);
             else if (info.InfoContext != null)
-                ((AppObject)appThread).AppParams.Set("ClassEvent", (object)info.InfoContext.ToString());
+                abortEvent.AppParams.Set("ClassEvent", info.InfoContext.ToString());
             else
-                ((AppObject)appThread).AppParams.Set("ClassEvent", (object)this.ToString());
-            ((AppObject)appThread).AppParams.Set("TextEvent", (object)info.Message.ToString());
+                abortEvent.AppParams.Set("ClassEvent", this.ToString());
+            abortEvent.AppParams.Set("TextEvent", info.Message.ToString());
             // Without a context the event is attributed to the server and this host's address.
             if (info.InfoContext != null)
             {
                 // Empty names are replaced so the user and machine columns are never left blank.
                 if (info.InfoContext.User.Name != string.Empty)
-                    ((AppObject)appThread).AppParams.Set("UserName", (object)info.InfoContext.User.Name);
+                    abortEvent.AppParams.Set("UserName", info.InfoContext.User.Name);
                 else
-                    ((AppObject)appThread).AppParams.Set("UserName", (object)"Neznámý");
+                    abortEvent.AppParams.Set("UserName", "Neznámý");
                 if (info.InfoContext.Machine.Name != string.Empty)
-                    ((AppObject)appThread).AppParams.Set("MachineName", (object)info.InfoContext.Machine.Name);
+                    abortEvent.AppParams.Set("MachineName", info.InfoContext.Machine.Name);
                 else
-                    ((AppObject)appThread).AppParams.Set("MachineName", (object)"Neznámá");
+                    abortEvent.AppParams.Set("MachineName", "Neznámá");
             }
             else
             {
-                ((AppObject)appThread).AppParams.Set("UserName", (object)"Server");
-                ((AppObject)appThread).AppParams.Set("MachineName", (object)this.GetIPAddress());
+                abortEvent.AppParams.Set("UserName", "Server");
+                abortEvent.AppParams.Set("MachineName", this.GetIPAddress());
             }
             try
             {
-                ((AppThread)appThread).ExecuteWait();
+                abortEvent.ExecuteWait();
             }
             finally
             {
-                ((AppContext)appContext).Close();
+                context.Close();
             }
         }
 

@@ -47,12 +47,12 @@ namespace Jalvarix.KisLok.As.Event
         {
             // Widths are display sizes; the "IP" column shows MachineName, which holds an IP
             // address for server events.
-            this.Columns.Add(new AppTableColumn("Typ", (ControlValue)new ControlText((AppVisualObject)this, "TypEvent", this.events.TypEventColumn), 70));
-            this.Columns.Add(new AppTableColumn("Datum", (ControlValue)new ControlText((AppVisualObject)this, "DatEvent", this.events.DatEventColumn), 120));
-            this.Columns.Add(new AppTableColumn("Text", (ControlValue)new ControlText((AppVisualObject)this, "TextEvent", this.events.TextEventColumn), 300));
-            this.Columns.Add(new AppTableColumn("Uživatel", (ControlValue)new ControlText((AppVisualObject)this, "UserName", this.events.UserNameColumn), 100));
-            this.Columns.Add(new AppTableColumn("IP", (ControlValue)new ControlText((AppVisualObject)this, "MachineName", this.events.MachineNameColumn), 100));
-            this.Columns.Add(new AppTableColumn("Třída", (ControlValue)new ControlText((AppVisualObject)this, "ClassEvent", this.events.ClassEventColumn), 140));
+            this.Columns.Add(new AppTableColumn("Typ", new ControlText(this, "TypEvent", this.events.TypEventColumn), 70));
+            this.Columns.Add(new AppTableColumn("Datum", new ControlText(this, "DatEvent", this.events.DatEventColumn), 120));
+            this.Columns.Add(new AppTableColumn("Text", new ControlText(this, "TextEvent", this.events.TextEventColumn), 300));
+            this.Columns.Add(new AppTableColumn("Uživatel", new ControlText(this, "UserName", this.events.UserNameColumn), 100));
+            this.Columns.Add(new AppTableColumn("IP", new ControlText(this, "MachineName", this.events.MachineNameColumn), 100));
+            this.Columns.Add(new AppTableColumn("Třída", new ControlText(this, "ClassEvent", this.events.ClassEventColumn), 140));
         }
     }
 }

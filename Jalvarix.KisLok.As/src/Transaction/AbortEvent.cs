@@ -39,9 +39,8 @@ namespace Jalvarix.KisLok.As.Transaction
                 this.insertEvent.TextEvent = this.AppParams.GetString("TextEvent");
             if (this.AppParams.GetString("UserName") != string.Empty)
                 this.insertEvent.UserName = this.AppParams.GetString("UserName");
-            if (!(this.AppParams.GetString("MachineName") != string.Empty))
-                return;
-            this.insertEvent.MachineName = this.AppParams.GetString("MachineName");
+            if (this.AppParams.GetString("MachineName") != string.Empty)
+                this.insertEvent.MachineName = this.AppParams.GetString("MachineName");
         }
     }
 }
