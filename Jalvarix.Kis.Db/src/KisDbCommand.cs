@@ -261,7 +261,7 @@ namespace Jalvarix.Kis.Db {
 
 				sqlSelect.Where.Add(anZdrojeSkupDT.nUzluColumn,			"=", nUzlu);
 				sqlSelect.Where.AddAND();
-				sqlSelect.Where.Add(anZdrojeSkupDT.KodTypuSkupColumn,		"=", kisAnZdrojeKodTypuMobily);
+				sqlSelect.Where.Add(anZdrojeSkupDT.KodTypuSkupColumn,		"=", kisAnZdrojeSkupKodTypuSkupMobily);
 				sqlSelect.Where.AddAND();
 				sqlSelect.Where.Add(anZdrojeSkupDT.NazAnZdrojeSkupColumn,	"=", kisAnZdrojeSkupNazImpl);
 				sqlSelect.OrderBy.AddDESC(anZdrojeSkupDT.nAnZdrojeSkupColumn);

@@ -113,7 +113,7 @@ namespace Jalvarix.Kis.Db
 			// in PrepareSteps.
 			sql.Where.Add( table.nUzluColumn, "=", nUzlu );
 			sql.Where.AddAND();
-			sql.Where.Add( table.StavZpravyColumn, "=", 0 );
+			sql.Where.Add( table.StavZpravyColumn, "=", kisStavZpravyCeka );
 			sql.OrderBy.AddASC( table.nZpravyOdeColumn );
 			ArrayList arNZpravyOde = new ArrayList( nSteps );
 			ArrayList arTypZpravy = new ArrayList( nSteps );

@@ -176,19 +176,19 @@ namespace Jalvarix.Kis.Db
 			try
 			{
 				// Odeslání
-				if( typZpravy == 0 )
+				if( typZpravy == kisTypZpravyEmail )
 				{
 					gsmModul.SendSMSEmail( spojeni, text, potvrdit );
 				}
-				if( typZpravy == 1 )
+				if( typZpravy == kisTypZpravySMS )
 				{
 					gsmModul.SendSMS( spojeni, text, potvrdit );
 				}
-				if( typZpravy == 2 )
+				if( typZpravy == kisTypZpravyFax )
 				{
 					gsmModul.SendSMSFAX( spojeni, text, potvrdit );
 				}
-				if( typZpravy == 3 )
+				if( typZpravy == kisTypZpravyHlas )
 				{
 					gsmModul.SendSMSHLAS( spojeni, text, potvrdit );
 				}
@@ -246,7 +246,7 @@ namespace Jalvarix.Kis.Db
 			Command.Parameters.Clear();
 			if( isSent	)
 			{
-				SQLBuilder.AddParam( Command, table.StavZpravyColumn, 1 );
+				SQLBuilder.AddParam( Command, table.StavZpravyColumn, kisStavZpravyOdeslano );
 				SQLBuilder.AddParam( Command, table.PocetChybDosColumn, pocetChybDos );
 				SQLBuilder.AddParam( Command, table.PocetChybMaxColumn, pocetChybMax );
 				SQLBuilder.AddParam( Command, table.DatOdeslaniColumn, DateTime.Now );
@@ -260,13 +260,13 @@ namespace Jalvarix.Kis.Db
 				// with max 1 the first failure stops it.
 				if( pocetChybDos < pocetChybMax )
 				{
-					SQLBuilder.AddParam( Command, table.StavZpravyColumn, 0 );
+					SQLBuilder.AddParam( Command, table.StavZpravyColumn, kisStavZpravyCeka );
 					SQLBuilder.AddParam( Command, table.PocetChybDosColumn, pocetChybDos );
 					SQLBuilder.AddParam( Command, table.PocetChybMaxColumn, pocetChybMax );
 				}
 				else
 				{
-					SQLBuilder.AddParam( Command, table.StavZpravyColumn, 2 );
+					SQLBuilder.AddParam( Command, table.StavZpravyColumn, kisStavZpravyChyba );
 					SQLBuilder.AddParam( Command, table.PocetChybDosColumn, pocetChybDos );
 					SQLBuilder.AddParam( Command, table.PocetChybMaxColumn, pocetChybMax );
 				}

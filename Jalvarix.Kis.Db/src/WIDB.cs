@@ -12,7 +12,7 @@ namespace Jalvarix.Kis.Db {
             // already restored them into Tables. Only the typed table references and the
             // schema-change hook still need to be set up, so the XML path below is skipped.
             if ((this.IsBinarySerialized(info, context) == true)) {
-                // This passes false, where the XML path at 548 uses the parameterless call. The
+                // This passes false, where the XML path below uses the parameterless call. The
                 // tables here come from the base constructor, not from the typed constructors used
                 // in the XML branch.
                 this.InitVars(false);

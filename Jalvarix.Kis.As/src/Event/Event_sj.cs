@@ -29,7 +29,7 @@ namespace Jalvarix.Kis.As.Event
 		public override string GetNewTypeName()
 		{
 			// Must match KisContext.typeEvent_sj, or CreateObject will not recognise this list.
-			return "Lordetra.Kis.As.Event.Event_sj";
+			return KisContext.typeEvent_sj;
 		}		
 		
 		protected override void PrepareReader()

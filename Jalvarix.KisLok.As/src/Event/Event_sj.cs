@@ -26,7 +26,7 @@ namespace Jalvarix.KisLok.As.Event
         /// </summary>
         public override string GetNewTypeName()
         {
-            return "Lordetra.KisLok.As.Event.Event_sj";
+            return KisLokContext.typeEvent_sj;
         }
 
         protected override void PrepareReader()

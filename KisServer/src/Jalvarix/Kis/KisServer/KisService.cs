@@ -199,10 +199,10 @@ namespace Jalvarix.Kis.KisServer
 
 			try
 			{
-				SendMessages sendMessages = context.CreateObject("Lordetra.Kis.As.Transaction.SendMessages") as SendMessages;
+				SendMessages sendMessages = context.CreateObject(KisContext.typeSendMessages) as SendMessages;
 				if (sendMessages == null)
 				{
-					throw new Exception("Nepodařilo se spustit transakci: Lordetra.Kis.As.Transaction.SendMessages");
+					throw new Exception("Nepodařilo se spustit transakci: " + KisContext.typeSendMessages);
 				}
 				sendMessages.MaxErrors = this.kisConfig.MaxErrors;
 				sendMessages.ExecuteWait();
@@ -216,10 +216,10 @@ namespace Jalvarix.Kis.KisServer
 
 			try
 			{
-				ReadMessages readMessages = context.CreateObject("Lordetra.Kis.As.Transaction.ReadMessages") as ReadMessages;
+				ReadMessages readMessages = context.CreateObject(KisContext.typeReadMessages) as ReadMessages;
 				if (readMessages == null)
 				{
-					throw new Exception("Nepodařilo se spustit transakci: Lordetra.Kis.As.Transaction.ReadMessages");
+					throw new Exception("Nepodařilo se spustit transakci: " + KisContext.typeReadMessages);
 				}
 				readMessages.ExecuteWait();
 			}
