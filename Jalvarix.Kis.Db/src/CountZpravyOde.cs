@@ -37,17 +37,17 @@ namespace Jalvarix.Kis.Db
 			findNUzlu.Execute();
 			nUzlu  = findNUzlu.NUzlu;
 
-			WIDB.ZpravyOdeDataTable zpravyPriTbl = new WIDB.ZpravyOdeDataTable();
+			WIDB.ZpravyOdeDataTable zpravyOdeTbl = new WIDB.ZpravyOdeDataTable();
 
 			SQLSelect sqlSelect = new SQLSelect(this.DbTransaction.ConnectionString);
 
 			sqlSelect.List.AddCOUNT();
 
-			sqlSelect.From.BaseTable = zpravyPriTbl;
+			sqlSelect.From.BaseTable = zpravyOdeTbl;
 
-            sqlSelect.Where.Add(zpravyPriTbl.nUzluColumn, "=", nUzlu);
+            sqlSelect.Where.Add(zpravyOdeTbl.nUzluColumn, "=", nUzlu);
 			sqlSelect.Where.AddAND();
-			sqlSelect.Where.Add(zpravyPriTbl.StavZpravyColumn, "=", (int)EKisStateSendMessage.Ready);
+			sqlSelect.Where.Add(zpravyOdeTbl.StavZpravyColumn, "=", (int)EKisStateSendMessage.Ready);
 
 
 			this.Command.CommandText = sqlSelect.Select();

@@ -246,13 +246,13 @@ namespace Jalvarix.Kis.Db
 
 		private void OdesilatelOrg(int nOrg)
 		{
-			DbReader readerOsoby	= new DbReader(this.DbTransaction);
+			DbReader readerOrg	= new DbReader(this.DbTransaction);
 
 			try
 			{
 				WIDB.OrgDataTable tblOrg		= new WIDB.OrgDataTable();
 
-				SQLSelect SQLSelect		= readerOsoby.SQLSelect;
+				SQLSelect SQLSelect		= readerOrg.SQLSelect;
 
 				SQLSelect.From.BaseTable = tblOrg;
 
@@ -261,25 +261,25 @@ namespace Jalvarix.Kis.Db
 				SQLSelect.Where.Add(tblOrg.nOrgColumn, "=", nOrg);
 
 
-				if ( readerOsoby.Read() == false )
+				if ( readerOrg.Read() == false )
 				{
 					return;
 				}
 
 
-				if ( readerOsoby[0] != DBNull.Value)
+				if ( readerOrg[0] != DBNull.Value)
 				{
 					if ( odesilatel != string.Empty )
 					{
 						odesilatel += ", ";
 					}
 
-					odesilatel += readerOsoby[0].ToString();
+					odesilatel += readerOrg[0].ToString();
 				}
 			}
 			finally
 			{
-				readerOsoby.Close();
+				readerOrg.Close();
 			}
 		}
 

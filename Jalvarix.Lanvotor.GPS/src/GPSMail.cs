@@ -80,10 +80,10 @@ namespace Jalvarix.Lanvotor.GPS
         imapAuthenticate.Login();
         // The folder must be selected before the fetch or search, since both act on the selected
         // folder.
-        ImapMailbox mailbox1 = imapCommand.Select(Config.MailBoxFolder);
+        ImapMailbox selectedMailbox = imapCommand.Select(Config.MailBoxFolder);
         // if begin date is empty fetch all, otherwise fetch only since the date
         if (System.DateTime.Equals(dateFrom, new DateTime(0)))
-          this.mailbox = imapCommand.Fetch(mailbox1);
+          this.mailbox = imapCommand.Fetch(selectedMailbox);
         else
           this.mailbox = imapCommand.SearchSince(dateFrom);
 

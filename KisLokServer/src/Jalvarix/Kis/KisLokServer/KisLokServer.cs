@@ -39,7 +39,7 @@ namespace Jalvarix.Kis.KisLokServer
 
         protected override void OnStart(string[] args)
         {
-            bool error = true;
+            bool exitFromStart = true;
             WriteLog("Probíhá start služby KisLokServer !", true, false);
 
             try
@@ -57,18 +57,18 @@ namespace Jalvarix.Kis.KisLokServer
 
                 WriteLog("KisLokServer je spuštěn ! (časování " + kisLokConfig.GpsReadingTime.ToString() + " sec)", true, true);
 
-                error = false;
+                exitFromStart = false;
             }
             catch (Exception ex)
             {
                 WriteLog(ex.Message, true, true);
                 WriteLog("KisLokServer se nepodařilo spustit !", true, true);
-                error = false;
+                exitFromStart = false;
                 throw ex;
             }
             finally
             {
-                if (error)
+                if (exitFromStart)
                     WriteLog("Předčasný konec startu služby KisLokServer !", true, false);
             }
         }
