@@ -22,7 +22,7 @@ namespace Jalvarix.Kis.As
 		/// </summary>
 		public KisManager(string mdbFileName): base(mdbFileName,"")
 		{
-			this.Provider = Knt.Providers.OleDb_Jet;
+			this.Provider = Knt.Providers.Jet;
 		}
 
 		/// <summary>

@@ -80,11 +80,11 @@ namespace Jalvarix.KisLok.As
             AppDbContext context = new AppDbContext(this);
             context.Open();
             AbortEvent abortEvent = new AbortEvent(context);
-            if (info.InfoType == AppInformationTypes.Info)
+            if (info.InfoType == AppInformationTypes.InfoUseInformation)
             {
                 abortEvent.AppParams.Set("TypEvent", "Informace");
             }
-            else if (info.InfoType == AppInformationTypes.Warning)
+            else if (info.InfoType == AppInformationTypes.InfoUseWarning)
             {
                 abortEvent.AppParams.Set("TypEvent", "Upozornění");
             }

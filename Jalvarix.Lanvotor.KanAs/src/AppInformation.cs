@@ -1,15 +1,13 @@
 namespace Jalvarix.Lanvotor.KanAs
 {
 	/// <summary>
-	/// Druh hlášení; Info a Warning jsou jiná jména pro InfoUseInformation a InfoUseWarning.
+	/// Druh hlášení.
 	/// </summary>
 	public enum AppInformationTypes
 	{
 		InfoUseInformation,
 		InfoUseWarning,
-		InfoUseError,
-		Info = InfoUseInformation,
-		Warning = InfoUseWarning
+		InfoUseError
 	}
 
 	/// <summary>

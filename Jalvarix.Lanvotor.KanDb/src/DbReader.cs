@@ -127,12 +127,12 @@ namespace Jalvarix.Lanvotor.KanDb {
         protected virtual void CreateCommand() {
             command = null;
             switch (ProviderType) {
-                case ProviderTypes.SqlType: 
+                case ProviderTypes.MsSql: 
                     SqlCommand command0 = new SqlCommand();
                     command = command0;    
                     break;
     
-                case ProviderTypes.OleDbType: 
+                case ProviderTypes.OleDb: 
                     OleDbCommand command1 = new OleDbCommand();
                     command = command1;   
                     break;

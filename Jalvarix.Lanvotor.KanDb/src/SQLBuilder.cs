@@ -138,9 +138,9 @@ namespace Jalvarix.Lanvotor.KanDb {
         /// otazník</remarks>
         public string GetParamPointer(DataColumn dataColumn) {
             switch(ProviderType) {
-                case ProviderTypes.SqlType:
+                case ProviderTypes.MsSql:
                     return GetParamName(dataColumn);
-                case ProviderTypes.OleDbType: default:
+                case ProviderTypes.OleDb: default:
                     return "?";
             }     
         }
@@ -171,10 +171,10 @@ namespace Jalvarix.Lanvotor.KanDb {
             
             // Nastavení provideru podle zadaného typu
             switch (ProviderType) {
-                case ProviderTypes.SqlType:
+                case ProviderTypes.MsSql:
                     param = new SqlParameter();
                     break;
-                case ProviderTypes.OleDbType:
+                case ProviderTypes.OleDb:
                     param = new OleDbParameter();
                     break;
             }            
@@ -195,7 +195,7 @@ namespace Jalvarix.Lanvotor.KanDb {
             }
             
             // Změna protože Access nedodržuje DbType !
-            if (Provider == Providers.AccessOleType && param.DbType == DbType.DateTime) {
+            if (Provider == Providers.Jet && param.DbType == DbType.DateTime) {
                 OleDbParameter oleparam = param as OleDbParameter;
                 if (oleparam != null) {
                     oleparam.OleDbType = OleDbType.Date;

@@ -6,25 +6,21 @@ using System.Data.SqlClient;
 namespace Jalvarix.Lanvotor.Tools
 {
 	/// <summary>
-	/// Druh provideru; SqlType a OleDbType jsou jiná jména téhož.
+	/// Druh provideru.
 	/// </summary>
 	public enum ProviderTypes
 	{
 		MsSql,
-		OleDb,
-		SqlType = MsSql,
-		OleDbType = OleDb
+		OleDb
 	}
 
 	/// <summary>
-	/// Konkrétní provider; OleDb_Jet a AccessOleType jsou jiná jména pro Jet.
+	/// Konkrétní provider.
 	/// </summary>
 	public enum Providers
 	{
 		MsSql,
-		Jet,
-		OleDb_Jet = Jet,
-		AccessOleType = Jet
+		Jet
 	}
 
 	/// <summary>
