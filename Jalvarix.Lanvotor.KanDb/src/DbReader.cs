@@ -128,13 +128,11 @@ namespace Jalvarix.Lanvotor.KanDb {
             command = null;
             switch (ProviderType) {
                 case ProviderTypes.MsSql: 
-                    SqlCommand command0 = new SqlCommand();
-                    command = command0;    
+                    command = new SqlCommand();
                     break;
     
                 case ProviderTypes.OleDb: 
-                    OleDbCommand command1 = new OleDbCommand();
-                    command = command1;   
+                    command = new OleDbCommand();
                     break;
             }
             if (command == null) throw new Exception(abortUnknownProvider);

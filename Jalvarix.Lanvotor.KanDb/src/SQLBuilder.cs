@@ -53,17 +53,17 @@ namespace Jalvarix.Lanvotor.KanDb {
             DataTable dataTable = dataRow.Table;
             
             string valueString = "";
-            string sqlString1 = "";                
+            string columnString = "";                
             foreach (DataColumn dc in dataTable.Columns) {            
                 if (dc.AutoIncrement == false) {                                 
                     if (dataRow[dc] != DBNull.Value) {
-                        sqlString1 = sqlString1 + dc.ColumnName + ",";
+                        columnString = columnString + dc.ColumnName + ",";
                         valueString = valueString + GetSQLValueString(dataRow[dc], dc.DataType) + ",";
                     }
                 }                            
             }    
             string sqlString = InsertInto() + dataTable.TableName + " (";
-            sqlString = sqlString + sqlString1.Remove(sqlString1.Length - 1, 1) + ") values (";
+            sqlString = sqlString + columnString.Remove(columnString.Length - 1, 1) + ") values (";
             sqlString = sqlString + valueString.Remove(valueString.Length - 1, 1) + ")";
             return sqlString;
         }           
@@ -86,18 +86,18 @@ namespace Jalvarix.Lanvotor.KanDb {
             command.Parameters.Clear();
             
             string valueString = "";
-            string sqlString1 = "";                
+            string columnString = "";                
             foreach (DataColumn dc in dataTable.Columns) {                          
                 if (dc.AutoIncrement == false) {                      
                     if (dataRow[dc] != DBNull.Value) {                        
-                        sqlString1 = sqlString1 + dc.ColumnName + ",";
+                        columnString = columnString + dc.ColumnName + ",";
                         valueString = valueString + GetParamPointer(dc) + ",";                 
                         AddParam(command, dc, dataRow[dc]);
                     }
                 }                   
             }    
             string sqlString = InsertInto() + dataTable.TableName + " (";
-            sqlString = sqlString + sqlString1.Remove(sqlString1.Length - 1, 1) + ") values (";
+            sqlString = sqlString + columnString.Remove(columnString.Length - 1, 1) + ") values (";
             sqlString = sqlString + valueString.Remove(valueString.Length - 1, 1) + ")";
             command.CommandText = sqlString;
         }
